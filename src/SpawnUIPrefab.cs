@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Spawns one copy of UI under pivotUI each time SpanwUI is called.
+/// </summary>
+public class SpawnUIPrefab : MonoBehaviour {
+
+	public GameObject UI;
+	public RectTransform pivotUI;
+	
+
+	public void SpanwUI() {
+
+		GameObject go = Instantiate(UI.gameObject) as GameObject;
+		
+		// Passing false keeps the prefab's own local layout instead of its world position.
+		go.transform.SetParent(pivotUI, false);
+		
+
+	}
+
+
+
+
+}

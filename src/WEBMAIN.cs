@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class WebMain : MonoBehaviour {
+
+	/// <summary>
+	/// The platform opens this address outside the game.
+	/// </summary>
+	public void OpenVK(){
+		
+		Application.OpenURL("https://vk.com/examplestudio");
+	}
+	
+
+}
