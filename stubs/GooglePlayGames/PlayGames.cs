@@ -1,0 +1,154 @@
+// Plain in-process stand-in for the Play Games sign-in, achievements, leaderboards and saved-games
+// service. What the service would keep (progress, scores, saved files) lives in this process.
+using System;
+using System.Collections.Generic;
+using GooglePlayGames.BasicApi;
+using GooglePlayGames.BasicApi.SavedGame;
+using UnityEngine;
+using UnityEngine.SocialPlatforms;
+
+namespace GooglePlayGames.BasicApi
+{
+	public class PlayGamesClientConfiguration
+	{
+		internal bool savedGames;
+
+		public class Builder
+		{
+			bool savedGames;
+			public Builder EnableSavedGames() { savedGames = true; return this; }
+			public PlayGamesClientConfiguration Build() { return new PlayGamesClientConfiguration { savedGames = savedGames }; }
+		}
+	}
+
+	public enum DataSource { ReadCacheOrNetwork, ReadNetworkOnly }
+
+	namespace SavedGame
+	{
+		public enum ConflictResolutionStrategy { UseLongestPlaytime, UseOriginal, UseUnmerged }
+
+		public enum SavedGameRequestStatus { Success = 1, TimeoutError = -1, InternalError = -2, AuthenticationError = -3, BadInputError = -4 }
+
+		public interface ISavedGameMetadata
+		{
+			string Filename { get; }
+			string Description { get; }
+		}
+
+		public struct SavedGameMetadataUpdate
+		{
+			internal string description;
+
+			public class Builder
+			{
+				string description;
+				public Builder WithUpdatedDescription(string text) { description = text; return this; }
+				public SavedGameMetadataUpdate Build() { return new SavedGameMetadataUpdate { description = description }; }
+			}
+		}
+
+		public interface ISavedGameClient
+		{
+			void OpenWithAutomaticConflictResolution(string filename, DataSource source, ConflictResolutionStrategy resolutionStrategy, Action<SavedGameRequestStatus, ISavedGameMetadata> callback);
+			void CommitUpdate(ISavedGameMetadata metadata, SavedGameMetadataUpdate updateForMetadata, byte[] updatedBinaryData, Action<SavedGameRequestStatus, ISavedGameMetadata> callback);
+			void ReadBinaryData(ISavedGameMetadata metadata, Action<SavedGameRequestStatus, byte[]> completedCallback);
+		}
+	}
+
+	namespace Multiplayer { }
+	namespace Video { }
+}
+
+namespace GooglePlayGames
+{
+	public class PlayGamesPlatform : ISocialPlatform, ILocalUser, ISavedGameClient
+	{
+		class SavedFile : ISavedGameMetadata
+		{
+			public string Filename { get; set; }
+			public string Description { get; set; }
+			public byte[] data = new byte[0];
+		}
+
+		// What the service keeps for the player.
+		static readonly Dictionary<string, double> progress = new Dictionary<string, double>();
+		static readonly Dictionary<string, long> scores = new Dictionary<string, long>();
+		static readonly Dictionary<string, SavedFile> files = new Dictionary<string, SavedFile>();
+		static PlayGamesClientConfiguration configuration = new PlayGamesClientConfiguration();
+		static PlayGamesPlatform instance;
+
+		/// <summary>Forgets the player's progress, scores and files and signs out (for the host).</summary>
+		public static void ResetService()
+		{
+			progress.Clear(); scores.Clear(); files.Clear();
+			configuration = new PlayGamesClientConfiguration();
+			instance = null;
+		}
+		public static IDictionary<string, double> Progress { get { return progress; } }
+		public static IDictionary<string, long> Scores { get { return scores; } }
+
+		public static PlayGamesPlatform Instance { get { return instance ?? (instance = new PlayGamesPlatform()); } }
+		public static void InitializeInstance(PlayGamesClientConfiguration config) { configuration = config; }
+		public static PlayGamesPlatform Activate() { Social.Active = Instance; return Instance; }
+
+		public bool authenticated { get; private set; }
+		public ILocalUser localUser { get { return this; } }
+		public void Authenticate(Action<bool> callback) { authenticated = true; callback(true); }
+		public void SignOut() { authenticated = false; }
+
+		public void ReportProgress(string achievementID, double value, Action<bool> callback)
+		{
+			if (authenticated) progress[achievementID] = value;
+			callback(authenticated);
+		}
+		public void ReportScore(long score, string board, Action<bool> callback)
+		{
+			if (authenticated) scores[board] = score;
+			callback(authenticated);
+		}
+		public void ShowAchievementsUI()
+		{
+			foreach (var p in progress) Debug.Log("Achievement " + p.Key + ": " + p.Value + "%");
+		}
+		public void ShowLeaderboardUI(string leaderboardId)
+		{
+			long score;
+			Debug.Log("Leaderboard " + leaderboardId + ": " + (scores.TryGetValue(leaderboardId, out score) ? score.ToString() : "no score"));
+		}
+
+		/// <summary>Saved games, when the configuration enabled them.</summary>
+		public ISavedGameClient SavedGame { get { return configuration.savedGames ? this : null; } }
+
+		SavedGameRequestStatus Status(ISavedGameMetadata metadata)
+		{
+			if (!authenticated) return SavedGameRequestStatus.AuthenticationError;
+			return metadata == null || !files.ContainsKey(metadata.Filename) ? SavedGameRequestStatus.BadInputError : SavedGameRequestStatus.Success;
+		}
+
+		public void OpenWithAutomaticConflictResolution(string filename, DataSource source, ConflictResolutionStrategy resolutionStrategy, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
+		{
+			if (!authenticated) { callback(SavedGameRequestStatus.AuthenticationError, null); return; }
+			SavedFile file;
+			if (!files.TryGetValue(filename, out file)) files[filename] = file = new SavedFile { Filename = filename, Description = "" };
+			callback(SavedGameRequestStatus.Success, file);
+		}
+
+		public void CommitUpdate(ISavedGameMetadata metadata, SavedGameMetadataUpdate updateForMetadata, byte[] updatedBinaryData, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
+		{
+			SavedGameRequestStatus status = Status(metadata);
+			if (status == SavedGameRequestStatus.Success)
+			{
+				SavedFile file = files[metadata.Filename];
+				file.data = (byte[])updatedBinaryData.Clone();
+				if (updateForMetadata.description != null) file.Description = updateForMetadata.description;
+			}
+			callback(status, metadata);
+		}
+
+		public void ReadBinaryData(ISavedGameMetadata metadata, Action<SavedGameRequestStatus, byte[]> completedCallback)
+		{
+			SavedGameRequestStatus status = Status(metadata);
+			completedCallback(status, status == SavedGameRequestStatus.Success ? (byte[])files[metadata.Filename].data.Clone() : null);
+		}
+	}
+}

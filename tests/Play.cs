@@ -1,0 +1,59 @@
+using System.Linq;
+using GooglePlayGames;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Loads the start's scene on a fresh engine and plays it as a player would.</summary>
+public static class Play
+{
+	public const float Step = Program.Step;
+
+	public static void Fresh()
+	{
+		Engine.Reset();
+		PlayerPrefs.DeleteAll();
+		PhotonServer.Reset();
+		PlayGamesPlatform.ResetService();
+		GameScene.Load();
+		Engine.Frame(Step);
+	}
+
+	/// <summary>Loads the scene again, keeping what was saved.</summary>
+	public static void Reload()
+	{
+		Engine.LoadScene(GameScene.Index);
+		Engine.Frame(Step);
+	}
+
+	public static T Get<T>() where T : Object { return GameScene.Get<T>(); }
+
+	/// <summary>Chooses car carint in the garage, saves the choice and spawns it offline.</summary>
+	public static GameObject Drive(int carint)
+	{
+		RCC_PhotonDemo demo = Get<RCC_PhotonDemo>();
+		demo.SelectVehicle(carint - 1);
+		demo.SaveSelectedCar();
+		demo.SpawnOffline();
+		Engine.Frame(Step);
+		return GameScene.PlayerCar();
+	}
+
+	public static void Enter(GameObject car, GameObject trigger) { Engine.Contact("OnTriggerEnter", car, trigger); Engine.Frame(Step); }
+	public static void Exit(GameObject car, GameObject trigger) { Engine.Contact("OnTriggerExit", car, trigger); Engine.Frame(Step); }
+	public static void Stay(GameObject car, GameObject trigger, float seconds)
+	{
+		for (float t = 0f; t < seconds - 1e-4f; t += Step) { Engine.Frame(Step); Engine.Contact("OnTriggerStay", car, trigger); }
+	}
+
+	public static int Balance { get { return CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("valuta"); } }
+	public static GameObject Find(string name)
+	{
+		return Object.FindObjectsOfType<Transform>().Select(t => t.gameObject).Concat(AllChildren()).FirstOrDefault(g => g.name == name);
+	}
+	static System.Collections.Generic.IEnumerable<GameObject> AllChildren()
+	{
+		return Object.FindObjectsOfType<Transform>().SelectMany(t => t.Cast<Transform>()).Select(t => t.gameObject);
+	}
+}
