@@ -104,6 +104,12 @@ public class SkriptCar : MonoBehaviour {
         // also respawns the target with cargo aboard.
         if (rcc3.canControl)
         {
+            // CollisionOnOff stores 1 in "green" when the player turned collisions off.
+            green = PlayerPrefs.GetInt("green");
+            if (green == 1)
+            {
+                Physics.IgnoreLayerCollision(LayerMask.NameToLayer("Car"), LayerMask.NameToLayer("Carismine"), true);
+            }
             rabota = PlayerPrefs.GetInt("rabota");
             if (rabota == 0)
             {

@@ -231,7 +231,7 @@ public static class GameScene
 		demo.posExitGarage = Make("posExitGarage", world).transform;
 		demo.posExitGarage.position = new Vector3(30f, 0f, 20f);
 		demo.posExitGarage.eulerAngles = new Vector3(0f, 90f, 0f);
-		Trigger("garage", "garage", world, true);
+		Trigger("GarageZone", "garage", world, true);
 		Trigger("Zapravka", "Zapravka", world, true);
 		Trigger("baza", "baza", world, true);
 		Trigger("EnterGarage", "Untagged", world, true).AddComponent<EnterGarage>();
@@ -239,7 +239,7 @@ public static class GameScene
 		mainS.GarageTriggerOffline.AddComponent<EnterGarageOffline>();
 		demo.delcartrigger = Trigger("delcartrigger", "Untagged", world);
 		demo.delcartrigger.AddComponent<EnterCarOffTrigger>();
-		GameObject reset = Make("resetcars", world);
+		GameObject reset = Make("resetcars", world, false);
 		reset.AddComponent<SavePosition>().pos1 = demo.posExitGarage;
 		GameObject effects = Make("Effects", world);
 		effects.AddComponent<Renderer>().sharedMaterials = new[] { new Material("water") };
@@ -256,7 +256,7 @@ public static class GameScene
 		GameObject car = Make("trafficCar", traffic);
 		TraffCar paint = car.AddComponent<TraffCar>();
 		paint.mcar = Make("body", car.transform);
-		paint.mcar.AddComponent<Renderer>().sharedMaterial = new Material("trafficPaint");
+		paint.matcar = paint.mcar.AddComponent<Renderer>().sharedMaterial = new Material("trafficPaint");
 		paint.maxTexInt = 6;
 		TSAntiRollBar bar = car.AddComponent<TSAntiRollBar>();
 		bar.wheel1 = Make("wheelFL", car.transform).AddComponent<TSSimpleCar_Wheel>();
@@ -284,13 +284,15 @@ public static class GameScene
 		skript.carint = carint;
 		skript.colorS = "color";
 		skript.mcar = Make("body", car.transform);
-		skript.mcar.AddComponent<Renderer>().sharedMaterial = new Material("paint" + carint);
+		skript.mcar.AddComponent<Collider>();
+		skript.matcar = skript.mcar.AddComponent<Renderer>().sharedMaterial = new Material("paint" + carint);
 		skript.go = Make("nick", car.transform);
 		skript.go.AddComponent<TextMesh>();
 		skript.kuzov = Make("kuzov", car.transform);
 		skript.kuzov.AddComponent<Animator>().enabled = false;
 		car.AddComponent<LOD>().dist = 300;
 		DPS dps = car.AddComponent<DPS>();
+		dps.matcar = skript.matcar;
 		dps.text = skript.go.GetComponent<TextMesh>();
 		car.AddComponent<NickPlayer>().nameCanvas = skript.go;
 		car.AddComponent<Air_brakeOn>();

@@ -48,12 +48,13 @@ public static class Play
 	}
 
 	public static int Balance { get { return CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("valuta"); } }
-	public static GameObject Find(string name)
+	/// <summary>A named object below a named root of the scene, active or not.</summary>
+	public static GameObject Child(string root, string name)
 	{
-		return Object.FindObjectsOfType<Transform>().Select(t => t.gameObject).Concat(AllChildren()).FirstOrDefault(g => g.name == name);
+		return Below(GameObject.Find(root).transform).First(t => t.name == name).gameObject;
 	}
-	static System.Collections.Generic.IEnumerable<GameObject> AllChildren()
+	static System.Collections.Generic.IEnumerable<Transform> Below(Transform t)
 	{
-		return Object.FindObjectsOfType<Transform>().SelectMany(t => t.Cast<Transform>()).Select(t => t.gameObject);
+		return t.Cast<Transform>().SelectMany(c => new[] { c }.Concat(Below(c)));
 	}
 }
