@@ -893,6 +893,7 @@ public class JobGlobal : MonoBehaviour {
 		// below are the persisted ones, not stale fields.
 		tovar = ObscuredPrefs.GetInt ("tovar"); 
 	    tovar9 = ObscuredPrefs.GetInt ("tovar9"); 
+	    tovar17 = ObscuredPrefs.GetInt ("tovar17"); 
 	    valuta = ObscuredPrefs.GetInt ("valuta"); 
 	    celcar6 = ObscuredPrefs.GetInt ("celcar6"); 
 	    celcar7 = ObscuredPrefs.GetInt ("celcar7"); 

@@ -275,7 +275,7 @@ public static class GameScene
 		car.tag = "Player";
 		car.layer = LayerMask.NameToLayer("Car");
 		car.AddComponent<Collider>();
-		car.AddComponent<Rigidbody>();
+		Rigidbody rigidbody = car.AddComponent<Rigidbody>();
 		RCC_CarControllerV3 rcc = car.AddComponent<RCC_CarControllerV3>();
 		rcc.Benzin = rcc.Bak;
 		car.AddComponent<RCC_PhotonNetwork>();
@@ -304,18 +304,24 @@ public static class GameScene
 			search.AddComponent<poiskPass>();
 			animtaxi hold = Make("animtaxi", car.transform, false).AddComponent<animtaxi>();
 			hold.dveranim = skript.kuzov;
+			hold.carRigidbody = rigidbody;
 			animdver doors = Make("animdver", car.transform, false).AddComponent<animdver>();
 			doors.dveranim = skript.kuzov;
+			doors.carRigidbody = rigidbody;
+			doors.skcar = skript;
 		}
 		if (carint >= 3 && carint <= 5)
 		{
 			skript.gruzis = true;
 			AnimKuz1 load = car.AddComponent<AnimKuz1>();
+			load.carRigidbody = rigidbody;
 			load.pesok = Make("pesok", car.transform, false);
 			load.pesok.AddComponent<Animator>().enabled = false;
 			load.pesok.AddComponent<StopAnimKuz>().anims = load;
 			load.pesstatic = Make("pesstatic", car.transform, false);
-			load.pesstatic.AddComponent<Kuzpesanim>().kuzov = skript.kuzov;
+			Kuzpesanim unload = Make("unload", car.transform).AddComponent<Kuzpesanim>();
+			unload.kuzov = skript.kuzov;
+			unload.pesokstatic = load.pesstatic;
 			GameObject body = Trigger("Kuzov", "Kuzov", car.transform, true);
 			body.layer = car.layer;
 			body.AddComponent<KuzovTrigger>().anims = load;

@@ -48,6 +48,12 @@ public static class Play
 	}
 
 	public static int Balance { get { return CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("valuta"); } }
+	/// <summary>A named part of an object.</summary>
+	public static GameObject Part(GameObject owner, string name)
+	{
+		return owner.transform.Cast<Transform>().First(t => t.name == name).gameObject;
+	}
+
 	/// <summary>A named object below a named root of the scene, active or not.</summary>
 	public static GameObject Child(string root, string name)
 	{
