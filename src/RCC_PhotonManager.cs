@@ -254,7 +254,7 @@ public class RCC_PhotonManager : MonoBehaviour {
 	}
 
 	//	Ingame UI will modify connection bar's text by calling this function.
-	void OnPhotonJoinRoomFaild()
+	void OnPhotonJoinRoomFailed()
 	{
 
 		_status.text = "Не удалось войти в комнату. Комнаты не существует или она заполнена";

@@ -93,7 +93,7 @@ public static class PhotonServer
 		public readonly List<string> players = new List<string>();
 	}
 
-	internal static readonly List<ServerRoom> rooms = new List<ServerRoom>();
+	public static readonly List<ServerRoom> rooms = new List<ServerRoom>();
 	internal static readonly List<string> lobby = new List<string>();
 
 	public static void Reset() { rooms.Clear(); lobby.Clear(); PhotonNetwork.Reset(); }
