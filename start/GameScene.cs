@@ -2,6 +2,7 @@
 // src/ finds by name, the job triggers with the tags the scripts check, and the 20 selectable car
 // prefabs. The start and the tests load this same scene.
 using System.Linq;
+using System.Reflection;
 using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
 using UnityEngine.UI;
@@ -247,7 +248,8 @@ public static class GameScene
 		effects.AddComponent<AnimatedTextureUV>();
 		effects.AddComponent<ScrollingUVs>();
 		GameObject smoke = Make("smoke", world);
-		smoke.AddComponent<UnityStandardAssets.Utility.TimedObjectDestructor>();
+		var timed = smoke.AddComponent<UnityStandardAssets.Utility.TimedObjectDestructor>();
+		timed.GetType().GetField("m_DetachChildren", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(timed, true);
 		Make("sparks", smoke.transform);
 	}
 
