@@ -101,9 +101,8 @@ public static class GameScene
 		foreach (RCC_CarControllerV3 car in demo.selectableVehicles)
 			Engine.RegisterPrefab("PhotonVehicles/" + car.gameObject.name, car.gameObject);
 
-		SceneFiller.Fill(new[] { camera, main, zagruz, canvas, spawnUI.UI }
-			.Concat(Object.FindObjectsOfType<Transform>().Where(t => t.parent == null).Select(t => t.gameObject)).Distinct()
-			.Concat(demo.selectableVehicles.Select(c => c.gameObject)).ToArray());
+		SceneFiller.Fill(Object.FindObjectsOfType<Transform>().Where(t => t.parent == null).Select(t => t.gameObject)
+			.Concat(new[] { spawnUI.UI, manager.sampleButton }).Concat(demo.selectableVehicles.Select(c => c.gameObject)));
 		SetPrices(jobs, canvas.GetComponent<SelectCarJob>());
 	}
 
@@ -206,7 +205,6 @@ public static class GameScene
 		entry.klik = manager.sampleButton.GetComponent<Button>();
 		Label<Text>("roomName", manager.sampleButton.transform);
 		entry.roomC = Label<Text>("roomCount", manager.sampleButton.transform);
-		SceneFiller.Fill(new[] { manager.sampleButton });
 
 		GameObject players = Make("playersPanel", canvas, false);
 		players.AddComponent<PhotonView>();

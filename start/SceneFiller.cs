@@ -55,7 +55,7 @@ public static class SceneFiller
 		if (type == typeof(Material)) return new Material(name);
 		if (type == typeof(PhysicMaterial)) return new PhysicMaterial { name = name };
 		if (typeof(Texture).IsAssignableFrom(type)) { var tex = (Texture)Activator.CreateInstance(type); tex.name = name; return tex; }
-		if (type.IsSubclassOf(typeof(MonoBehaviour)) && type != typeof(PhotonView))
+		if (type.IsSubclassOf(typeof(MonoBehaviour)))
 		{
 			GameObject root = owner.transform.root.gameObject;
 			object found = Tree(root).Select(g => g.GetComponent(type)).FirstOrDefault(x => x != null)

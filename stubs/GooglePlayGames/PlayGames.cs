@@ -61,7 +61,8 @@ namespace GooglePlayGames.BasicApi
 
 namespace GooglePlayGames
 {
-	public class PlayGamesPlatform : ISocialPlatform, ILocalUser, ISavedGameClient
+	/// <summary>Signs in, keeps progress and scores as the engine's local platform does, and keeps saved games.</summary>
+	public class PlayGamesPlatform : LocalPlatform, ISavedGameClient
 	{
 		class SavedFile : ISavedGameMetadata
 		{
@@ -70,9 +71,6 @@ namespace GooglePlayGames
 			public byte[] data = new byte[0];
 		}
 
-		// What the service keeps for the player.
-		static readonly Dictionary<string, double> progress = new Dictionary<string, double>();
-		static readonly Dictionary<string, long> scores = new Dictionary<string, long>();
 		static readonly Dictionary<string, SavedFile> files = new Dictionary<string, SavedFile>();
 		static PlayGamesClientConfiguration configuration = new PlayGamesClientConfiguration();
 		static PlayGamesPlatform instance;
@@ -80,36 +78,19 @@ namespace GooglePlayGames
 		/// <summary>Forgets the player's progress, scores and files and signs out (for the host).</summary>
 		public static void ResetService()
 		{
-			progress.Clear(); scores.Clear(); files.Clear();
+			files.Clear();
 			configuration = new PlayGamesClientConfiguration();
 			instance = null;
 		}
-		public static IDictionary<string, double> Progress { get { return progress; } }
-		public static IDictionary<string, long> Scores { get { return scores; } }
+		public static IDictionary<string, double> Progress { get { return Instance.progress; } }
+		public static IDictionary<string, long> Scores { get { return Instance.scores; } }
 
 		public static PlayGamesPlatform Instance { get { return instance ?? (instance = new PlayGamesPlatform()); } }
 		public static void InitializeInstance(PlayGamesClientConfiguration config) { configuration = config; }
 		public static PlayGamesPlatform Activate() { Social.Active = Instance; return Instance; }
 
-		public bool authenticated { get; private set; }
-		public ILocalUser localUser { get { return this; } }
-		public void Authenticate(Action<bool> callback) { authenticated = true; callback(true); }
 		public void SignOut() { authenticated = false; }
 
-		public void ReportProgress(string achievementID, double value, Action<bool> callback)
-		{
-			if (authenticated) progress[achievementID] = value;
-			callback(authenticated);
-		}
-		public void ReportScore(long score, string board, Action<bool> callback)
-		{
-			if (authenticated) scores[board] = score;
-			callback(authenticated);
-		}
-		public void ShowAchievementsUI()
-		{
-			foreach (var p in progress) Debug.Log("Achievement " + p.Key + ": " + p.Value + "%");
-		}
 		public void ShowLeaderboardUI(string leaderboardId)
 		{
 			long score;

@@ -135,7 +135,6 @@ namespace UnityEngine
 		{
 			args = args ?? new object[] { null };
 			MethodInfo m = Find(target.GetType(), methodName, args.Length);
-			if (m == null && args.Length == 1 && args[0] == null) { m = Find(target.GetType(), methodName, 0); args = new object[0]; }
 			if (m == null && args.Length == 1) { m = Find(target.GetType(), methodName, 0); args = new object[0]; }
 			if (m == null) return null;
 			try

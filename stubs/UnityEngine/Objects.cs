@@ -112,7 +112,7 @@ namespace UnityEngine
 		public T[] GetComponents<T>() { return components.Where(c => !c.destroyed).OfType<T>().ToArray(); }
 		public T GetComponentInChildren<T>()
 		{
-			if (!activeInHierarchy && !isPrefabRoot) return default(T);
+			if (!activeInHierarchy) return default(T);
 			T own = GetComponent<T>();
 			if (own != null) return own;
 			foreach (Transform child in transform.children)
@@ -123,7 +123,6 @@ namespace UnityEngine
 			}
 			return default(T);
 		}
-		bool isPrefabRoot { get { return Engine.RootOf(this).isPrefab && activeSelfValue; } }
 
 		public static GameObject Find(string name)
 		{

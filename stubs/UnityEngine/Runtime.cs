@@ -127,7 +127,7 @@ namespace UnityEngine
 		{
 			public readonly Dictionary<string, double> progress = new Dictionary<string, double>();
 			public readonly Dictionary<string, long> scores = new Dictionary<string, long>();
-			public bool authenticated { get; private set; }
+			public bool authenticated { get; protected set; }
 			public ILocalUser localUser { get { return this; } }
 			public void Authenticate(Action<bool> callback) { authenticated = true; callback(true); }
 			public void ReportProgress(string achievementID, double value, Action<bool> callback)
