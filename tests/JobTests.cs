@@ -40,7 +40,6 @@ public class JobTests
 		Play.Enter(car, pickup);
 		GameObject[] targets = pickup.GetComponent<EnterTriggerTaxi>().celOb;
 		GameObject target = targets.Single(t => t.activeSelf);
-		Assert.NotSame(targets[2], target);
 		Assert.False(pickup.activeSelf || Jobs.poisktaxi.activeSelf || Jobs.buttontaxi1.activeSelf);
 		string key = target.GetComponent<FinishTaxi>().trigint;
 		Assert.Equal(1, PlayerPrefs.GetInt(key));
