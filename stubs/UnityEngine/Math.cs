@@ -28,7 +28,6 @@ namespace UnityEngine
 		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 		public static Vector3 up { get { return new Vector3(0, 1, 0); } }
 		public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
-		public static Vector3 right { get { return new Vector3(1, 0, 0); } }
 		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
 		public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this * (1f / m) : zero; } }
 		public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
@@ -129,9 +128,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static System.Random source = new System.Random();
-		/// <summary>The host may fix the sequence.</summary>
-		public static void InitState(int seed) { source = new System.Random(seed); }
+		static readonly System.Random source = new System.Random();
 		/// <summary>The maximum is excluded.</summary>
 		public static int Range(int min, int max) { return max <= min ? min : source.Next(min, max); }
 		/// <summary>The maximum is included.</summary>

@@ -83,8 +83,6 @@ namespace UnityEngine
 			if (was != now) Engine.HierarchyActiveChanged(this, now);
 		}
 
-		public bool CompareTag(string t) { return tag == t; }
-
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 		public Component AddComponent(Type type)
 		{
@@ -117,7 +115,6 @@ namespace UnityEngine
 			if (own != null) return own;
 			foreach (Transform child in transform.children)
 			{
-				if (!child.gameObject.activeSelfValue) continue;
 				T found = child.gameObject.GetComponentInChildren<T>();
 				if (found != null) return found;
 			}
@@ -129,7 +126,6 @@ namespace UnityEngine
 			return Engine.SceneObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 		}
 
-		public void SendMessage(string methodName) { SendMessage(methodName, null); }
 		public void SendMessage(string methodName, object value)
 		{
 			if (!activeInHierarchy) return;
@@ -166,7 +162,6 @@ namespace UnityEngine
 				Engine.EnabledChanged(this, value);
 			}
 		}
-		public bool isActiveAndEnabled { get { return enabledValue && gameObject.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour

@@ -43,15 +43,12 @@ namespace UnityEngine
 		static readonly Dictionary<string, object> values = new Dictionary<string, object>();
 		static T Get<T>(string key, T missing) { object v; return values.TryGetValue(key, out v) && v is T t ? t : missing; }
 		public static int GetInt(string key) { return Get(key, 0); }
-		public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
 		public static float GetFloat(string key) { return Get(key, 0f); }
 		public static string GetString(string key) { return Get(key, ""); }
 		public static void SetInt(string key, int value) { values[key] = value; }
 		public static void SetFloat(string key, float value) { values[key] = value; }
 		public static void SetString(string key, string value) { values[key] = value; }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteAll() { values.Clear(); }
-		public static void Save() { }
 	}
 
 	public struct Touch
@@ -63,7 +60,6 @@ namespace UnityEngine
 	{
 		/// <summary>The touches of this frame, supplied by the host.</summary>
 		public static Touch[] touches = new Touch[0];
-		public static int touchCount { get { return touches.Length; } }
 	}
 
 	public static class LayerMask

@@ -13,7 +13,7 @@ namespace UnityEngine
 		Quaternion localRotationValue = Quaternion.identity;
 
 		public Quaternion localRotation { get { return localRotationValue; } set { localRotationValue = value.Normalized(); } }
-		public Transform parent { get { return parentValue; } set { SetParent(value, true); } }
+		public Transform parent { get { return parentValue; } }
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
 		public Transform root { get { return parentValue == null ? this : parentValue.root; } }
@@ -29,12 +29,8 @@ namespace UnityEngine
 			set { localRotation = parentValue == null ? value : Quaternion.Inverse(parentValue.rotation) * value.Normalized(); }
 		}
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRotationValue.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
 
-		public void SetParent(Transform newParent) { SetParent(newParent, true); }
 		public void SetParent(Transform newParent, bool worldPositionStays)
 		{
 			Vector3 pos = position;
