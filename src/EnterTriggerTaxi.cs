@@ -16,7 +16,7 @@ public class EnterTriggerTaxi : MonoBehaviour {
         if (main.online && (other.tag == "ismine"))
         {
 
-            celtaxi = Random.Range(0, 2);
+            celtaxi = Random.Range(0, 3);
 
             if (celtaxi == 0)
             {
@@ -43,7 +43,7 @@ public class EnterTriggerTaxi : MonoBehaviour {
         }
         else if (!main.online && (other.tag == "Player"))
         {
-            celtaxi = Random.Range(0, 2);
+            celtaxi = Random.Range(0, 3);
 
             if (celtaxi == 0)
             {

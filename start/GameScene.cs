@@ -140,11 +140,14 @@ public static class GameScene
 		jobs.starttrigger10 = Trigger("starttrigger10", "StartJobTrigger", root);
 		jobs.poisktaxi = Make("poisktaxi", root, false);
 		jobs.celtaxi = Triggers("destination", 15, "FinishJobTrigger", root);
+		GameObject[] people = Enumerable.Range(0, 15).Select(i => Make("people" + i, root, false)).ToArray();
 		GameObject mapIcon = Make("MapIcon", root);
 		mapIcon.AddComponent<WorldMapComponentCel>();
 		for (int i = 0; i < 15; i++)
 		{
-			jobs.celtaxi[i].AddComponent<FinishTaxi>().trigint = (i + 1).ToString();
+			FinishTaxi finish = jobs.celtaxi[i].AddComponent<FinishTaxi>();
+			finish.trigint = (i + 1).ToString();
+			finish.ludi = people[i];
 			jobs.celtaxi[i].AddComponent<GetIcon>();
 		}
 		jobs.celstarttaxi = Enumerable.Range(0, 5).Select(i => Trigger("passenger" + i, "Celtaxi", root)).ToArray();
@@ -183,9 +186,13 @@ public static class GameScene
 		mainS.textrp = Label<Text>("textrp", canvas);
 		mainS.textrp2 = Label<Text>("textrp2", canvas);
 		Make("rpobnov", canvas).AddComponent<rpobnov>().main = mainS;
-		Make("cloud", canvas).AddComponent<CloudSave>();
+		Make("cloud", canvas).AddComponent<CloudSave>().textstatus = Label<Text>("cloudStatus", canvas);
 		Make("collisions", canvas).AddComponent<CollisionOnOff>();
-		Make("menu", canvas).AddComponent<MenuLoadLevel>();
+		MenuLoadLevel menu = Make("menu", canvas).AddComponent<MenuLoadLevel>();
+		menu.LoadLevel = true;
+		menu.Level = Index;
+		SelectCarJob shop = canvas.GetComponent<SelectCarJob>();
+		for (int i = 1; i <= 13; i++) typeof(SelectCarJob).GetField("but" + i).SetValue(shop, Make("buy" + i, canvas));
 		Make("web", canvas).AddComponent<WebMain>();
 		GameObject garagePanel = Make("garagePanel", canvas, false);
 		garagePanel.AddComponent<Garage>().colorS = "color";
@@ -239,12 +246,15 @@ public static class GameScene
 		demo.delcartrigger = Trigger("delcartrigger", "Untagged", world);
 		demo.delcartrigger.AddComponent<EnterCarOffTrigger>();
 		GameObject reset = Make("resetcars", world, false);
-		reset.AddComponent<SavePosition>().pos1 = demo.posExitGarage;
-		GameObject effects = Make("Effects", world);
-		effects.AddComponent<Renderer>().sharedMaterials = new[] { new Material("water") };
-		effects.GetComponent<Renderer>().sharedMaterial = new Material("fire");
-		effects.AddComponent<AnimatedTextureUV>();
-		effects.AddComponent<ScrollingUVs>();
+		SavePosition save = reset.AddComponent<SavePosition>();
+		save.pos1 = demo.posExitGarage;
+		save.CurrentPlayerPosition1 = demo.spawnPoint;
+		GameObject fire = Make("fire", world);
+		fire.AddComponent<Renderer>().sharedMaterial = new Material("fire");
+		fire.AddComponent<AnimatedTextureUV>();
+		GameObject water = Make("water", world);
+		water.AddComponent<Renderer>().sharedMaterial = new Material("water");
+		water.AddComponent<ScrollingUVs>();
 		GameObject smoke = Make("smoke", world);
 		var timed = smoke.AddComponent<UnityStandardAssets.Utility.TimedObjectDestructor>();
 		timed.GetType().GetField("m_DetachChildren", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(timed, true);
@@ -295,8 +305,9 @@ public static class GameScene
 		dps.matcar = skript.matcar;
 		dps.text = skript.go.GetComponent<TextMesh>();
 		car.AddComponent<NickPlayer>().nameCanvas = skript.go;
-		car.AddComponent<Air_brakeOn>();
-		Make("airbrake", car.transform).AddComponent<Air_brake>().AirbrakeSound = car.AddComponent<AudioSource>();
+		GameObject airbrake = Make("airbrake", car.transform, false);
+		airbrake.AddComponent<Air_brake>().AirbrakeSound = car.AddComponent<AudioSource>();
+		car.AddComponent<Air_brakeOn>().brackO = airbrake;
 		skript.taxi = carint == 1 || carint >= 14 && carint != 17;
 		if (carint >= 14 && carint != 17)
 		{

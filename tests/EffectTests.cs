@@ -93,24 +93,24 @@ public class EffectTests
 	}
 
 	[Fact]
-	public void AirBrakeSoundsWhenDisabledAndItsMarkerFollowsTheBrakeLight()
+	public void AirBrakeFollowsTheBrakeLightAndSoundsOnRelease()
 	{
 		Play.Fresh();
 		GameObject car = Play.Drive(2);
-		Air_brake brake = car.GetComponentInChildren<Air_brake>();
-		Assert.False(brake.AirbrakeSound.isPlaying);
-		brake.enabled = false;
-		Assert.True(brake.AirbrakeSound.isPlaying);
 		Air_brakeOn light = car.GetComponent<Air_brakeOn>();
+		AudioSource sound = light.brackO.GetComponent<Air_brake>().AirbrakeSound;
+		Assert.False(light.brackO.activeSelf || sound.isPlaying);
 		light.rccl.brakel = 1;
 		Engine.Frame(Play.Step);
 		Assert.True(light.brackO.activeSelf);
+		Assert.False(sound.isPlaying);
 		light.rccl.brakel = 0.5f;
 		Engine.Frame(Play.Step);
 		Assert.True(light.brackO.activeSelf);
 		light.rccl.brakel = 0;
 		Engine.Frame(Play.Step);
 		Assert.False(light.brackO.activeSelf);
+		Assert.True(sound.isPlaying);
 	}
 
 	[Fact]

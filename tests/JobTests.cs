@@ -43,6 +43,7 @@ public class JobTests
 		Assert.False(pickup.activeSelf || Jobs.poisktaxi.activeSelf || Jobs.buttontaxi1.activeSelf);
 		string key = target.GetComponent<FinishTaxi>().trigint;
 		Assert.Equal(1, PlayerPrefs.GetInt(key));
+		Assert.False(target.GetComponent<FinishTaxi>().ludi.activeSelf);
 		Assert.Same(target.transform, Play.Get<WorldMapComponentCel>().target);
 		Assert.True(target.GetComponent<GetIcon>().Cel.activeSelf);
 
@@ -63,9 +64,20 @@ public class JobTests
 		Assert.Equal((int)Jobs.rptaxi2, Play.Balance);
 		Assert.Equal(0, PlayerPrefs.GetInt(key));
 		Assert.False(target.activeSelf);
-		Assert.True(target.GetComponent<FinishTaxi>().ludi.activeSelf);
+		Assert.True(target.GetComponent<FinishTaxi>().ludi.activeInHierarchy);
 		Assert.False(target.GetComponent<GetIcon>().Cel.activeSelf);
 		Assert.True(Jobs.poisktaxi.activeSelf && Jobs.buttontaxi1.activeSelf);
+
+		var chosen = new System.Collections.Generic.HashSet<GameObject>();
+		for (int i = 0; i < 60 && chosen.Count < 3; i++)
+		{
+			pickup.SetActive(true);
+			Play.Enter(car, pickup);
+			target = targets.Single(t => t.activeSelf);
+			chosen.Add(target);
+			target.SetActive(false);
+		}
+		Assert.Equal(3, chosen.Count);
 	}
 
 	[Fact]

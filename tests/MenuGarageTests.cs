@@ -1,3 +1,4 @@
+using System.Linq;
 using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
 using Xunit;
@@ -91,10 +92,11 @@ public class MenuGarageTests
 	{
 		Play.Fresh();
 		SelectCarJob shop = Play.Get<SelectCarJob>();
+		Assert.All(Enumerable.Range(1, 13), i => Assert.True(((GameObject)typeof(SelectCarJob).GetField("but" + i).GetValue(shop)).activeInHierarchy));
 		ObscuredPrefs.SetInt("valuta", 2500);
 		Engine.Frame(Play.Step);
-		shop.but2.SetActive(true);
 		shop.car2buy();
+		Engine.Frame(Play.Step);
 		Assert.Equal(1, ObscuredPrefs.GetInt("car2"));
 		Assert.Equal(500, Play.Balance);
 		Assert.False(shop.but2.activeSelf);
@@ -102,6 +104,8 @@ public class MenuGarageTests
 		Assert.True(shop.panelerror.activeSelf);
 		Assert.Equal(0, ObscuredPrefs.GetInt("car1"));
 		Assert.Equal(500, Play.Balance);
+		Play.Reload();
+		Assert.False(Play.Get<SelectCarJob>().but2.activeSelf);
 	}
 
 	[Fact]
@@ -219,7 +223,7 @@ public class MenuGarageTests
 		Assert.Equal(new Vector3(5f, 0f, 7f), save.CurrentPlayerPosition1.position);
 		Assert.Equal(45f, save.CurrentPlayerPosition1.eulerAngles.y, 3);
 		save.resetcars();
-		Assert.Equal(save.pos1.position, save.CurrentPlayerPosition1.position);
+		Assert.Equal(save.pos1.position + Vector3.up, Play.Drive(1).transform.position);
 	}
 
 	[Fact]

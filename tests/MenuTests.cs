@@ -9,7 +9,6 @@ public class MenuTests
 		Play.Fresh();
 		MenuLoadLevel menu = Play.Get<MenuLoadLevel>();
 		MAIN before = Play.Get<MAIN>();
-		menu.LoadLevel = true;
 		menu.OnClick();
 		Assert.True(before == null);
 		Assert.NotNull(Play.Get<MAIN>());

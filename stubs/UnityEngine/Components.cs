@@ -49,20 +49,18 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		public bool enabled = true;
-		public Material sharedMaterial;
 		public Material[] sharedMaterials = new Material[0];
-		Material instance;
 		Material[] instances;
-		/// <summary>The first use gives this renderer its own copy of the shared material.</summary>
-		public Material material
+		public Material sharedMaterial
 		{
-			get { return instance ?? (instance = sharedMaterial == null ? null : new Material(sharedMaterial)); }
-			set { instance = value; }
+			get { return sharedMaterials.Length == 0 ? null : sharedMaterials[0]; }
+			set { sharedMaterials = new[] { value }; }
 		}
+		public Material material { get { return materials.Length == 0 ? null : materials[0]; } }
+		/// <summary>The first use gives this renderer its own copy of each shared material.</summary>
 		public Material[] materials
 		{
 			get { return instances ?? (instances = sharedMaterials.Select(m => m == null ? null : new Material(m)).ToArray()); }
-			set { instances = value; }
 		}
 	}
 
