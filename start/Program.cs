@@ -1,5 +1,5 @@
-// The start: loads the game's scene as the engine would and, with no argument, plays a short
-// offline session through it, printing each step.
+// The start: loads the game's scene as the engine would and plays a short offline session
+// through it, printing each step.
 using System;
 using System.IO;
 using CodeStage.AntiCheat.ObscuredTypes;

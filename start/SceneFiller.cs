@@ -11,10 +11,8 @@ using UnityEngine;
 public static class SceneFiller
 {
 	static readonly Dictionary<string, int> lengths = new Dictionary<string, int> {
-		{ "celmagazin", 13 }, { "cel6", 4 }, { "cel7", 5 }, { "celmagazin17", 5 }, { "cel11", 5 },
-		{ "cel12_1", 7 }, { "cel12_2", 9 }, { "cel12_3", 9 }, { "cel13_1", 11 }, { "cel13_2", 15 }, { "cel10", 5 },
-		{ "celtaxi", 15 }, { "materials", 24 }, { "texLeto", 24 }, { "texZima", 24 }, { "texOsen", 3 },
-		{ "tex", 7 }, { "texcar", 6 }, { "texcar2", 5 }, { "celOb", 3 } };
+		{ "materials", 24 }, { "texLeto", 24 }, { "texZima", 24 }, { "texOsen", 3 },
+		{ "tex", 7 }, { "texcar", 6 }, { "texcar2", 5 } };
 
 	/// <summary>Fills every component of the given objects and of what the filling adds.</summary>
 	public static void Fill(IEnumerable<GameObject> roots)

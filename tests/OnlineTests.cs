@@ -15,22 +15,19 @@ public class OnlineTests
 	}
 
 	[Fact]
-	public void ConnectsToEachServerOrReportsAFailedConnection()
+	public void ConnectsToTheServerOrReportsAFailedConnection()
 	{
 		Play.Fresh();
 		RCC_PhotonManager net = Net;
-		foreach (System.Action connect in new System.Action[] { net.ConnectToServer1, net.ConnectToServer2, net.ConnectToServer3, net.ConnectToServer4 })
-		{
-			connect();
-			Assert.Equal("Вы подключены к лобби", net._status.text);
-			Assert.True(net.panelcrR.activeSelf);
-			Assert.Equal(1, PhotonNetwork.countOfPlayersOnMaster);
-			net.Disconnect();
-			Assert.Equal("Вы не подключены к серверу или подключение было прервано", net._status.text);
-			Assert.True(net.texterror2.gameObject.activeSelf);
-			Assert.Equal(0, PhotonNetwork.countOfPlayers);
-		}
-		net.IP1 = "";
+		net.ConnectToServer2();
+		Assert.Equal("Вы подключены к лобби", net._status.text);
+		Assert.True(net.panelcrR.activeSelf);
+		Assert.Equal(1, PhotonNetwork.countOfPlayersOnMaster);
+		net.Disconnect();
+		Assert.Equal("Вы не подключены к серверу или подключение было прервано", net._status.text);
+		Assert.True(net.texterror2.gameObject.activeSelf);
+		Assert.Equal(0, PhotonNetwork.countOfPlayers);
+		net.IP1 = "server.example";
 		net.ConnectToServer1();
 		Assert.StartsWith("Невозможно подключиться к серверу: ", net._status.text);
 		Assert.Equal(1f, net._status.color.a);

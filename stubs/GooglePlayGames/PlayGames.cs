@@ -21,29 +21,25 @@ namespace GooglePlayGames.BasicApi
 		}
 	}
 
-	public enum DataSource { ReadCacheOrNetwork, ReadNetworkOnly }
+	public enum DataSource { ReadCacheOrNetwork }
 
 	namespace SavedGame
 	{
-		public enum ConflictResolutionStrategy { UseLongestPlaytime, UseOriginal, UseUnmerged }
+		public enum ConflictResolutionStrategy { UseLongestPlaytime }
 
-		public enum SavedGameRequestStatus { Success = 1, TimeoutError = -1, InternalError = -2, AuthenticationError = -3, BadInputError = -4 }
+		public enum SavedGameRequestStatus { Success = 1, AuthenticationError = -3, BadInputError = -4 }
 
 		public interface ISavedGameMetadata
 		{
 			string Filename { get; }
-			string Description { get; }
 		}
 
 		public struct SavedGameMetadataUpdate
 		{
-			internal string description;
-
 			public class Builder
 			{
-				string description;
-				public Builder WithUpdatedDescription(string text) { description = text; return this; }
-				public SavedGameMetadataUpdate Build() { return new SavedGameMetadataUpdate { description = description }; }
+				public Builder WithUpdatedDescription(string text) { return this; }
+				public SavedGameMetadataUpdate Build() { return new SavedGameMetadataUpdate(); }
 			}
 		}
 
@@ -67,7 +63,6 @@ namespace GooglePlayGames
 		class SavedFile : ISavedGameMetadata
 		{
 			public string Filename { get; set; }
-			public string Description { get; set; }
 			public byte[] data = new byte[0];
 		}
 
@@ -110,7 +105,7 @@ namespace GooglePlayGames
 		{
 			if (!authenticated) { callback(SavedGameRequestStatus.AuthenticationError, null); return; }
 			SavedFile file;
-			if (!files.TryGetValue(filename, out file)) files[filename] = file = new SavedFile { Filename = filename, Description = "" };
+			if (!files.TryGetValue(filename, out file)) files[filename] = file = new SavedFile { Filename = filename };
 			callback(SavedGameRequestStatus.Success, file);
 		}
 
@@ -121,7 +116,6 @@ namespace GooglePlayGames
 			{
 				SavedFile file = files[metadata.Filename];
 				file.data = (byte[])updatedBinaryData.Clone();
-				if (updateForMetadata.description != null) file.Description = updateForMetadata.description;
 			}
 			callback(status, metadata);
 		}

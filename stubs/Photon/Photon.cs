@@ -21,18 +21,15 @@ namespace ExitGames.Client.Photon
 		}
 	}
 
-	public enum StatusCode { Connect = 1024, Disconnect = 1025, ExceptionOnConnect = 1023, TimeoutDisconnect = 1040 }
+	public enum StatusCode { ExceptionOnConnect = 1023 }
 }
 
 namespace Photon
 {
-	public class MonoBehaviour : UnityEngine.MonoBehaviour
-	{
-		public PhotonView photonView { get { return GetComponent<PhotonView>(); } }
-	}
+	public class MonoBehaviour : UnityEngine.MonoBehaviour { }
 }
 
-public enum PhotonTargets { All, Others, MasterClient, AllBuffered, OthersBuffered, AllViaServer, AllBufferedViaServer }
+public enum PhotonTargets { All, AllBuffered }
 
 [AttributeUsage(AttributeTargets.Method)]
 public class PunRPC : Attribute { }
@@ -70,8 +67,6 @@ public class Room : RoomInfo { }
 /// <summary>The network identity of an object; RPC calls its [PunRPC] methods on this client.</summary>
 public class PhotonView : UnityEngine.MonoBehaviour
 {
-	public bool isMine = true;
-
 	public void RPC(string methodName, PhotonTargets target, params object[] parameters)
 	{
 		foreach (UnityEngine.MonoBehaviour script in GetComponents<UnityEngine.MonoBehaviour>())
@@ -188,7 +183,8 @@ public static class PhotonNetwork
 	public static bool ConnectToMaster(string masterServerAddress, int port, string appID, string gameVersion)
 	{
 		if (connected) return false;
-		if (string.IsNullOrEmpty(masterServerAddress))
+		// The server runs in this process: any other address has no server behind it.
+		if (masterServerAddress != "127.0.0.1" && masterServerAddress != "localhost")
 		{
 			Engine.Broadcast("OnFailedToConnectToPhoton", StatusCode.ExceptionOnConnect);
 			return false;

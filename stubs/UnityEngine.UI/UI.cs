@@ -33,10 +33,7 @@ namespace UnityEngine.UI
 		public float value;
 	}
 
-	public class InputField : Behaviour
-	{
-		public string text = "";
-	}
+	public class InputField : Behaviour { }
 }
 
 namespace UnityEngine.EventSystems

@@ -6,11 +6,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public class Texture : Object
-	{
-		public Texture() { }
-		public Texture(string name) { this.name = name; }
-	}
+	public class Texture : Object { }
 	public class Cubemap : Texture { }
 
 	public class Shader : Object
@@ -91,7 +87,7 @@ namespace UnityEngine
 		internal static void Reset() { skybox = null; fog = false; fogColor = default(Color); fogDensity = 0f; customReflection = null; ambientSkyColor = default(Color); }
 	}
 
-	public enum ShadowQuality { Disable, HardOnly, All }
+	public enum ShadowQuality { Disable, All }
 
 	public static class QualitySettings
 	{
@@ -120,12 +116,7 @@ namespace UnityEngine
 		public float GetFloat(string name) { float v; return floats.TryGetValue(name, out v) ? v : 0f; }
 	}
 
-	public enum RigidbodyConstraints
-	{
-		None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8,
-		FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64,
-		FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126
-	}
+	public enum RigidbodyConstraints { FreezeRotation = 112 }
 
 	public class Rigidbody : Component
 	{
@@ -134,10 +125,7 @@ namespace UnityEngine
 		public RigidbodyConstraints constraints;
 	}
 
-	public class Collider : Component
-	{
-		public bool isTrigger = true;
-	}
+	public class Collider : Component { }
 
 	public class PhysicMaterial : Object
 	{

@@ -33,9 +33,7 @@ namespace UnityEngine
 		public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
-		public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-		public static Vector3 operator *(float d, Vector3 a) { return a * d; }
 		public static bool operator ==(Vector3 a, Vector3 b) { return (a - b).magnitude < 1e-5f; }
 		public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
 		public override bool Equals(object o) { return o is Vector3 v && this == v; }
@@ -123,7 +121,6 @@ namespace UnityEngine
 		public static float Abs(float f) { return Math.Abs(f); }
 		public static float Sign(float f) { return f >= 0f ? 1f : -1f; }
 		public static float Clamp01(float value) { return value < 0f ? 0f : value > 1f ? 1f : value; }
-		public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
 	}
 
 	public static class Random
@@ -131,7 +128,5 @@ namespace UnityEngine
 		static readonly System.Random source = new System.Random();
 		/// <summary>The maximum is excluded.</summary>
 		public static int Range(int min, int max) { return max <= min ? min : source.Next(min, max); }
-		/// <summary>The maximum is included.</summary>
-		public static float Range(float min, float max) { return min + (float)source.NextDouble() * (max - min); }
 	}
 }
