@@ -31,19 +31,14 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 	{
 		const string cryptoKey = "e806f6";
 
-		static string Encrypt(string text)
+		static byte[] Xor(byte[] bytes)
 		{
-			var bytes = Encoding.UTF8.GetBytes(text);
 			for (int i = 0; i < bytes.Length; i++) bytes[i] ^= (byte)cryptoKey[i % cryptoKey.Length];
-			return Convert.ToBase64String(bytes);
+			return bytes;
 		}
 
-		static string Decrypt(string text)
-		{
-			var bytes = Convert.FromBase64String(text);
-			for (int i = 0; i < bytes.Length; i++) bytes[i] ^= (byte)cryptoKey[i % cryptoKey.Length];
-			return Encoding.UTF8.GetString(bytes);
-		}
+		static string Encrypt(string text) { return Convert.ToBase64String(Xor(Encoding.UTF8.GetBytes(text))); }
+		static string Decrypt(string text) { return Encoding.UTF8.GetString(Xor(Convert.FromBase64String(text))); }
 
 		public static void SetInt(string key, int value) { PlayerPrefs.SetString(Encrypt(key), Encrypt(value.ToString())); }
 

@@ -1,5 +1,5 @@
 // Plain stand-ins for the bought car, traffic, pedestrian and map assets that src/ uses: they
-// hold the fields the scripts read and set, and do no driving, traffic or map work themselves.
+// hold the fields and methods the scripts use, and do no driving, traffic or map work themselves.
 using UnityEngine;
 
 /// <summary>Stand-in for the car controller asset: control flag, speed and fuel.</summary>

@@ -112,11 +112,7 @@ namespace GooglePlayGames
 		public void CommitUpdate(ISavedGameMetadata metadata, SavedGameMetadataUpdate updateForMetadata, byte[] updatedBinaryData, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
 		{
 			SavedGameRequestStatus status = Status(metadata);
-			if (status == SavedGameRequestStatus.Success)
-			{
-				SavedFile file = files[metadata.Filename];
-				file.data = (byte[])updatedBinaryData.Clone();
-			}
+			if (status == SavedGameRequestStatus.Success) files[metadata.Filename].data = (byte[])updatedBinaryData.Clone();
 			callback(status, metadata);
 		}
 

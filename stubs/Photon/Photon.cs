@@ -145,11 +145,13 @@ public static class PhotonNetwork
 	public static int countOfPlayersOnMaster { get { return PhotonServer.lobby.Count; } }
 	public static int countOfPlayers { get { return PhotonServer.lobby.Count + PhotonServer.rooms.Sum(r => r.players.Count); } }
 
+	static PhotonServer.ServerRoom CurrentRoom() { return roomName == null ? null : PhotonServer.Find(roomName); }
+
 	public static Room room
 	{
 		get
 		{
-			PhotonServer.ServerRoom r = roomName == null ? null : PhotonServer.Find(roomName);
+			PhotonServer.ServerRoom r = CurrentRoom();
 			return r == null ? null : (Room)Info(r, new Room(), false);
 		}
 	}
@@ -158,7 +160,7 @@ public static class PhotonNetwork
 	{
 		get
 		{
-			PhotonServer.ServerRoom r = roomName == null ? null : PhotonServer.Find(roomName);
+			PhotonServer.ServerRoom r = CurrentRoom();
 			return (r == null ? new List<string> { playerName } : r.players).Select(n => new PhotonPlayer(n)).ToArray();
 		}
 	}

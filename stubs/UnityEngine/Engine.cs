@@ -28,13 +28,14 @@ namespace UnityEngine
 		/// <summary>Forgets every object, scene, prefab, timer and setting kept by the engine.</summary>
 		public static void Reset()
 		{
-			objects.Clear(); doomed.Clear(); coroutines.Clear(); invokes.Clear();
-			prefabs.Clear(); scenes.Clear(); errors.Clear();
+			ClearScene(); scenes.Clear(); errors.Clear();
 			suspended = 0; pendingScene = null; inFrame = false; activeScene = 0;
 			Time.time = 0f; Time.deltaTime = 0f;
 			Application.Reset(); RenderSettings.Reset(); QualitySettings.Reset(); Physics.Reset();
 			Input.touches = new Touch[0]; AudioListener.volume = 1f; Social.Active = null;
 		}
+
+		static void ClearScene() { objects.Clear(); doomed.Clear(); coroutines.Clear(); invokes.Clear(); prefabs.Clear(); }
 
 		internal static void Register(GameObject go) { objects.Add(go); }
 		internal static GameObject RootOf(GameObject go) { return go.transform.root.gameObject; }
@@ -64,7 +65,7 @@ namespace UnityEngine
 		{
 			if (inFrame) { pendingScene = index; return; }
 			foreach (GameObject go in objects.Where(g => !g.destroyed && g.transform.parent == null).ToArray()) DestroyNow(go);
-			objects.Clear(); doomed.Clear(); coroutines.Clear(); invokes.Clear(); prefabs.Clear();
+			ClearScene();
 			activeScene = index;
 			suspended++;
 			try { scenes[index](); }
