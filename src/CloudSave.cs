@@ -175,6 +175,12 @@ public class CloudSave : MonoBehaviour
         if (reqStatus == SavedGameRequestStatus.Success)
         {
             string saveString = Encoding.ASCII.GetString(data);
+            // A save never committed is empty, and a cut one lacks fields: neither is loaded.
+            if (saveString.Split('|').Length < 14)
+            {
+                textstatus.text = "Сбой чтения данных! Сохранение пусто или повреждено";
+                return;
+            }
             LoadSaveString(saveString);
             textstatus.text = "Данные прочитаны успешно! ";
         }

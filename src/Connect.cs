@@ -29,11 +29,12 @@ public class Connect : MonoBehaviour
                 .Build();
         PlayGamesPlatform.InitializeInstance(config);
         PlayGamesPlatform.Activate();
-        // The result is ignored, so the achievement checks that follow run whether or not sign-in
-        // succeeded or has finished.
-        Social.localUser.Authenticate((bool success) => { });
-        valutadost();
-        Fullcars();
+        // The achievement checks run once sign-in has answered, whether or not it succeeded.
+        Social.localUser.Authenticate((bool success) =>
+        {
+            valutadost();
+            Fullcars();
+        });
     }
 
 

@@ -151,7 +151,7 @@ public class JobGlobal : MonoBehaviour {
 			TextOb.gameObject.active = true;
 			SkladMag1.gameObject.active = true;
 			SkladMag2.gameObject.active = true;
-		} else if (spawn != 2 && spawn != 9 && spawn != 17) {
+		} else if (spawn != 2 && spawn != 9) {
 			TextOb.gameObject.active = false;
 			SkladMag1.gameObject.active = false;
 			SkladMag2.gameObject.active = false;

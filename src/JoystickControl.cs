@@ -83,12 +83,12 @@ public class JoystickControl : MonoBehaviour, IDragHandler, IEndDragHandler, IPo
 
 	}
 
-	void UpdateDirection ()
+	void UpdateDirection (PointerEventData eventData)
 	{
 		
-		// Always reads touch 0, whatever pointer raised the event, and compares it with this
-		// object's screen position.
-		Vector2 normalizedDirection = new Vector2(Input.touches[0].position.x - transform.position.x, Input.touches[0].position.y - transform.position.y).normalized;
+		// Reads the pointer that raised the event and compares it with this object's screen
+		// position.
+		Vector2 normalizedDirection = new Vector2(eventData.position.x - transform.position.x, eventData.position.y - transform.position.y).normalized;
 		
 		if (mode == ControlMode.DirectionalPad) {
 
@@ -129,13 +129,13 @@ public class JoystickControl : MonoBehaviour, IDragHandler, IEndDragHandler, IPo
 	public void OnPointerDown (PointerEventData eventData)
 	{
 
-		UpdateDirection();
+		UpdateDirection(eventData);
 	}
 	
 	public void OnDrag (PointerEventData eventData)
 	{
 
-		UpdateDirection();
+		UpdateDirection(eventData);
 	}
 	
 	public void OnEndDrag (PointerEventData eventData)

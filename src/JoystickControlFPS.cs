@@ -87,12 +87,12 @@ public class JoystickControlFPS : MonoBehaviour, IDragHandler, IEndDragHandler, 
 
 	}
 
-	void UpdateDirection ()
+	void UpdateDirection (PointerEventData eventData)
 	{
 
 
-		// Always reads touch 0, measured from this object's position.
-		Vector2 normalizedDirection = new Vector2(Input.touches[0].position.x - transform.position.x, Input.touches[0].position.y - transform.position.y).normalized;
+		// Reads the pointer that raised the event, measured from this object's position.
+		Vector2 normalizedDirection = new Vector2(eventData.position.x - transform.position.x, eventData.position.y - transform.position.y).normalized;
 		
 		if (mode == ControlMode.DirectionalPad) {
 			
@@ -132,13 +132,13 @@ public class JoystickControlFPS : MonoBehaviour, IDragHandler, IEndDragHandler, 
 	public void OnPointerDown (PointerEventData eventData)
 	{
 		
-		UpdateDirection();
+		UpdateDirection(eventData);
 	}
 	
 	public void OnDrag (PointerEventData eventData)
 	{
 		
-		UpdateDirection();
+		UpdateDirection(eventData);
 	}
 	
 	public void OnEndDrag (PointerEventData eventData)

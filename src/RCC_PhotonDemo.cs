@@ -172,7 +172,7 @@ public class RCC_PhotonDemo : MonoBehaviour {
 		// Removes every player-controlled car so only the new one has canControl set.
 		for (int i = 0; i < allVehicles.Length; i++) {
 			if (allVehicles [i].canControl) {
-				PhotonNetwork.Destroy (allVehicles [i].gameObject);
+				Destroy (allVehicles [i].gameObject);
 			}
 		}
 		// The car is placed one unit above the spawn point.

@@ -116,14 +116,18 @@ public class RCC_PhotonManager : MonoBehaviour {
 	public void romlist(){
 		// "/100" is fixed text, not a value read from the server.
 		serverinfo.text = "(" + PhotonNetwork.countOfPlayers + "/100)";
+		foreach (Transform oldbutton in contentPanel)
+		{
+			Destroy(oldbutton.gameObject);
+		}
 		foreach (RoomInfo game in PhotonNetwork.GetRoomList())
 		{
 			// Runs exactly once per room.
 			for(int i = 0; i < 1; i++)
 			{
 
-				// Buttons are appended to contentPanel. Buttons from earlier calls are not removed
-				// here.
+				// Buttons are appended to contentPanel, after those of the earlier call were removed
+				// above.
 				GameObject newbutton = Instantiate(sampleButton) as GameObject;
 				newbutton.GetComponentInChildren<Text>().text = game.name;
 				newbutton.GetComponent<sozdanie_comnati> ().name = game.name;

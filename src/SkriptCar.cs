@@ -37,12 +37,12 @@ public class SkriptCar : MonoBehaviour {
     public int green;
 	// Use this for initialization
 	void Start () {
-        Colorup();
         matcar = mcar.GetComponent<Renderer>().material;
         if (dopTexture == true) {
             matdetal = mdetal[0].GetComponent<Renderer>().material;
             matdetal2 = mdetal[1].GetComponent<Renderer>().material;
         }
+        Colorup();
         // Offline, the network name tag, the sync component and distance switching are all turned
         // off.
         mainS = GameObject.Find("MAIN").GetComponent<MAIN>().online;
@@ -80,9 +80,8 @@ public class SkriptCar : MonoBehaviour {
         {
             for (int i = 0; i < matdirt.Length; i++)
             {
-                // Every material takes its RGB from matdirt[0] and has alpha set to 0, which hides
-                // the dirt.
-                matdirt[i].color = new Color(matdirt[0].color.r, matdirt[0].color.g, matdirt[0].color.b, 0f);
+                // Every material keeps its RGB and has alpha set to 0, which hides the dirt.
+                matdirt[i].color = new Color(matdirt[i].color.r, matdirt[i].color.g, matdirt[i].color.b, 0f);
             }
         }
 
@@ -96,7 +95,7 @@ public class SkriptCar : MonoBehaviour {
             dv2.gameObject.active = false;
             for (int i = 0; i < matdirt.Length; i++)
             {
-                matdirt[i].color = new Color(matdirt[0].color.r, matdirt[0].color.g, matdirt[0].color.b, 0f);
+                matdirt[i].color = new Color(matdirt[i].color.r, matdirt[i].color.g, matdirt[i].color.b, 0f);
             }
         }
 

@@ -34,7 +34,7 @@ public class TraffCar : MonoBehaviour {
 		else if (GameObject.Find ("MAIN").GetComponent<pogoda>().pogodaR == 0) {
 			for(int d =0; d<matdirt.Length;d+=1){
 				// Day keeps the current tint and sets alpha to zero.
-				matdirt[d].color=new Color(matdirt[0].color.r,matdirt[0].color.g,matdirt[0].color.b,0);}
+				matdirt[d].color=new Color(matdirt[d].color.r,matdirt[d].color.g,matdirt[d].color.b,0);}
 		}
 
 		if(Color==0){matcar.SetTexture ("_MainTex",texcar[0]);}

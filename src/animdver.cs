@@ -37,8 +37,8 @@ public class animdver : MonoBehaviour {
 
         carRigidbody.isKinematic=true;
 
-        // This 0.05 second window may span more than one frame, so SpanwUI can run more than once.
-        if (time >= 1.25f && time <= 1.3f)
+        // Runs once, in the frame that passes 1.25 seconds, however long that frame is.
+        if (time >= 1.25f && time - Time.deltaTime < 1.25f)
         {
             GameObject.Find("panelzagruz").GetComponent<SpawnUIPrefab>().SpanwUI();
             if ((rabota == 1))

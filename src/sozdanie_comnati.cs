@@ -21,11 +21,12 @@ public class sozdanie_comnati : MonoBehaviour {
 	void Start () {
 		// The entry lives for 10 seconds, the same as the RoomList refresh interval.
 		Destroy (gameObject, 10);
-		// This reads the first Text found before roomC is filled in. An entry whose text shows
-		// "2/2" is removed at once.
-		if (gameObject.GetComponentInChildren<Text>().text.IndexOf("2/2")!=-1)
-			Destroy (gameObject);
 		roomC.text = roomCString;
+		// An entry whose player count shows "2/2" is removed at once.
+		if (roomC.text.IndexOf("2/2")!=-1)
+			Destroy (gameObject);
+		if (klik != null)
+			klik.onClick.AddListener(SomethingToDo);
 		// regimString must parse as an integer, or this throws. Only 0, 1 and 2 show an icon.
 		if ((int.Parse (regimString)) == 0)
 			v1.gameObject.active = true;
@@ -34,12 +35,6 @@ public class sozdanie_comnati : MonoBehaviour {
 					if ((int.Parse (regimString)) == 2)
 						v3.gameObject.active = true;
 				}
-	
-	// Update is called once per frame
-	void Update () {
-		if (klik != null)
-			klik.onClick.AddListener(SomethingToDo);
-	}
 	public void SomethingToDo ()
 	{
 		// The mode is set on the object named "MAIN" before the join, so it is in place when the

@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using CodeStage.AntiCheat.ObscuredTypes;
+using GooglePlayGames;
 using UnityEngine;
 
 public static class Program
@@ -24,6 +25,7 @@ public static class Program
 	public static void OfflineSession(TextWriter output)
 	{
 		Engine.Frame(Step);
+		PlayGamesPlatform.Instance.AnswerSignIn();
 		GameScene.Get<pogoda>().rainrSet();
 		Say(output, "Weather: rain");
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 
 public class CameraStickTests
@@ -14,15 +15,15 @@ public class CameraStickTests
 		orbit.gameObject.SetActive(true);
 		Assert.True(orbit.panels.activeSelf && orbit.panels2.activeSelf);
 
-		Input.touches = new[] { new Touch { position = new Vector2(100f, 250f) } };
-		stick.OnPointerDown(null);
+		Input.touches = new[] { new Touch { position = new Vector2(900f, 900f) }, new Touch { position = new Vector2(100f, 250f) } };
+		stick.OnPointerDown(new PointerEventData { position = new Vector2(100f, 250f) });
 		Engine.Frame(Play.Step);
 		Assert.Equal(new Vector3(0f, 0f, 1f), orbit.control);
 		Assert.Equal(3.5f, orbit.distance);
 		Engine.Run(40f, 1f);
 		Assert.Equal(orbit.maxdistance, orbit.distance);
-		Input.touches = new[] { new Touch { position = new Vector2(300f, 100f) } };
-		stick.OnDrag(null);
+		Input.touches = new Touch[0];
+		stick.OnDrag(new PointerEventData { position = new Vector2(300f, 100f) });
 		Engine.Frame(Play.Step);
 		Assert.Equal(4f, orbit._rotX);
 		stick.OnPointerUp(null);
@@ -37,8 +38,7 @@ public class CameraStickTests
 		Assert.False(orbit.panels.activeSelf || orbit.panels2.activeSelf);
 
 		JoystickControlFPS fps = Play.Get<JoystickControlFPS>();
-		Input.touches = new[] { new Touch { position = new Vector2(-50f, 0f) } };
-		fps.OnPointerDown(null);
+		fps.OnPointerDown(new PointerEventData { position = new Vector2(-50f, 0f) });
 		Engine.Frame(Play.Step);
 		Assert.Equal(new Vector3(-1f, 0f, 0f), fps.objectTrans.control);
 		fps.OnEndDrag(null);

@@ -57,8 +57,15 @@ public class JobTests
 		doors.gameObject.SetActive(true);
 		Engine.Run(1.28f, Play.Step);
 		Assert.True(doors.ludi.activeSelf && car.GetComponent<Rigidbody>().isKinematic);
+		Assert.Equal(2, GameObject.Find("panelzagruz").transform.childCount);
 		doors.gameObject.SetActive(false);
 		Assert.False(doors.dveranim.GetComponent<Animator>().enabled);
+		doors.ludi.SetActive(false);
+		doors.gameObject.SetActive(true);
+		Engine.Frame(1.2f);
+		Engine.Frame(0.2f);
+		Assert.True(doors.ludi.activeSelf);
+		doors.gameObject.SetActive(false);
 
 		Play.Enter(car, target);
 		Assert.Equal((int)Jobs.rptaxi2, Play.Balance);

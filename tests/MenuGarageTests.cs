@@ -145,8 +145,14 @@ public class MenuGarageTests
 		Garage garage = Play.Child("RCCCanvasGame", "garagePanel").GetComponent<Garage>();
 		garage.Setcolor2();
 		Assert.Equal(2, PlayerPrefs.GetInt("color"));
+		SkriptCar model = Play.Get<RCC_PhotonDemo>().selectableVehicles[1].GetComponent<SkriptCar>();
+		model.dopTexture = true;
+		foreach (GameObject part in model.mdetal) part.AddComponent<Renderer>().sharedMaterial = new Material(part.name);
 		SkriptCar car = Play.Drive(2).GetComponent<SkriptCar>();
 		Assert.Same(car.texcar[2], car.matcar.GetTexture("_MainTex"));
+		Assert.Same(car.texcar2[2], car.matdetal2.GetTexture("_MainTex"));
+		Assert.Null(model.mdetal[1].GetComponent<Renderer>().sharedMaterial.GetTexture("_MainTex"));
+		Assert.Empty(Engine.errors);
 		garage.Setcolor5();
 		Play.Stay(car.gameObject, GameObject.Find("GarageZone"), Play.Step);
 		Assert.Same(car.texcar[5], car.matcar.GetTexture("_MainTex"));

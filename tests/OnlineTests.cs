@@ -95,13 +95,12 @@ public class OnlineTests
 		PhotonServer.Connect("Olga");
 		PhotonServer.CreateRoom("Olga", "Rainy", Options(6, "1"));
 		PhotonServer.Connect("Petr");
-		PhotonServer.CreateRoom("Petr", "Duel 2/2", Options(2, "0"));
+		PhotonServer.CreateRoom("Petr", "Duel", Options(2, "0"));
 		PhotonServer.Connect("Anna");
-		PhotonServer.JoinRoom("Anna", "Duel 2/2");
+		PhotonServer.JoinRoom("Anna", "Duel");
 		RCC_PhotonManager net = Net;
 		net.ConnectToServer1();
-		Engine.Frame(Play.Step);
-		Engine.Frame(Play.Step);
+		Engine.Run(4f, 0.1f);
 		Assert.Equal("(4/100)", net.serverinfo.text);
 		sozdanie_comnati[] entries = net.contentPanel.GetComponentsInChildren();
 		sozdanie_comnati rainy = entries.Single();
@@ -117,8 +116,18 @@ public class OnlineTests
 
 		net.Disconnect();
 		net.ConnectToServer1();
-		PhotonNetwork.JoinRoom("Duel 2/2");
+		PhotonServer.LeaveRoom("Olga", "Rainy");
+		JoinFailures failures = net.gameObject.AddComponent<JoinFailures>();
+		rainy.klik.onClick.Invoke();
+		Assert.Equal(1, failures.count);
+		PhotonNetwork.JoinRoom("Duel");
 		Assert.Equal("Не удалось войти в комнату. Комнаты не существует или она заполнена", net._status.text);
+	}
+
+	class JoinFailures : MonoBehaviour
+	{
+		public int count;
+		void OnPhotonJoinRoomFailed() { count++; }
 	}
 
 	[Fact]

@@ -18,6 +18,7 @@ public static class Play
 		PlayGamesPlatform.ResetService();
 		GameScene.Load();
 		Engine.Frame(Step);
+		PlayGamesPlatform.Instance.AnswerSignIn();
 	}
 
 	/// <summary>Loads the scene again, keeping what was saved.</summary>
@@ -25,6 +26,7 @@ public static class Play
 	{
 		Engine.LoadScene(GameScene.Index);
 		Engine.Frame(Step);
+		PlayGamesPlatform.Instance.AnswerSignIn();
 	}
 
 	public static T Get<T>() where T : Object { return GameScene.Get<T>(); }

@@ -86,6 +86,17 @@ namespace GooglePlayGames
 
 		public void SignOut() { authenticated = false; }
 
+		Action<bool> waiting;
+		/// <summary>Sign-in answers later, as the service does: when the host calls AnswerSignIn.</summary>
+		public override void Authenticate(Action<bool> callback) { waiting += callback; }
+		/// <summary>Signs the player in and answers every sign-in request made so far (for the host).</summary>
+		public void AnswerSignIn()
+		{
+			Action<bool> answer = waiting;
+			waiting = null;
+			if (answer != null) base.Authenticate(answer);
+		}
+
 		public void ShowLeaderboardUI(string leaderboardId)
 		{
 			long score;

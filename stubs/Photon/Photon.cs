@@ -261,5 +261,10 @@ public static class PhotonNetwork
 		return go;
 	}
 
-	public static void Destroy(GameObject targetGo) { UnityEngine.Object.Destroy(targetGo); }
+	/// <summary>Removes an object that has a PhotonView; one without it stays, with an error, as in PUN.</summary>
+	public static void Destroy(GameObject targetGo)
+	{
+		if (targetGo.GetComponent<PhotonView>() == null) { UnityEngine.Debug.LogError("PhotonNetwork.Destroy: " + targetGo.name + " has no PhotonView"); return; }
+		UnityEngine.Object.Destroy(targetGo);
+	}
 }

@@ -38,7 +38,11 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.EventSystems
 {
-	public class PointerEventData { }
+	public class PointerEventData
+	{
+		/// <summary>The screen position of the pointer that raised the event.</summary>
+		public Vector2 position;
+	}
 	public interface IDragHandler { void OnDrag(PointerEventData eventData); }
 	public interface IEndDragHandler { void OnEndDrag(PointerEventData eventData); }
 	public interface IPointerDownHandler { void OnPointerDown(PointerEventData eventData); }

@@ -124,7 +124,7 @@ namespace UnityEngine
 			public readonly Dictionary<string, long> scores = new Dictionary<string, long>();
 			public bool authenticated { get; protected set; }
 			public ILocalUser localUser { get { return this; } }
-			public void Authenticate(Action<bool> callback) { authenticated = true; callback(true); }
+			public virtual void Authenticate(Action<bool> callback) { authenticated = true; callback(true); }
 			public void ReportProgress(string achievementID, double value, Action<bool> callback)
 			{
 				if (authenticated) progress[achievementID] = value;
