@@ -176,7 +176,7 @@ public class RCC_PhotonDemo : MonoBehaviour {
 			}
 		}
 		// The car is placed one unit above the spawn point.
-		GameObject spawnedCar = Instantiate (selectableVehicles [selectedCarIndex].gameObject, position + Vector3.up, rotation) as GameObject;
+		GameObject spawnedCar = Instantiate (selectableVehicles [selectedCarIndex].gameObject, position + Vector3.up, rotation);
 		spawnedCar.GetComponent<RCC_CarControllerV3> ().canControl = true;
 		if (FindObjectOfType<RCC_Camera> ()) {
 			FindObjectOfType<RCC_Camera> ().SetPlayerCar (spawnedCar);

@@ -128,7 +128,7 @@ public class RCC_PhotonManager : MonoBehaviour {
 
 				// Buttons are appended to contentPanel, after those of the earlier call were removed
 				// above.
-				GameObject newbutton = Instantiate(sampleButton) as GameObject;
+				GameObject newbutton = Instantiate(sampleButton);
 				newbutton.GetComponentInChildren<Text>().text = game.name;
 				newbutton.GetComponent<sozdanie_comnati> ().name = game.name;
 				newbutton.GetComponent<sozdanie_comnati> ().roomCString = game.playerCount + "/" + game.maxPlayers;

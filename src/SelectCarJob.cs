@@ -83,11 +83,11 @@ public class SelectCarJob : MonoBehaviour {
 	/// price 500 leaves 0.
 	/// </summary>
 	public void car1buy() {
-		if ((int) valuta >= (int)cena1) {
+		if (valuta >= cena1) {
 			// The flag is saved before the balance is charged, so both keys are written in the
 			// same call.
 			car1 = 1;
-			ObscuredPrefs.SetInt ("car1", (int)car1);
+			ObscuredPrefs.SetInt ("car1", car1);
 
 			// The new balance is saved at once because Obnovlenie, which runs every frame, reloads
 			// it from prefs and would otherwise restore the old amount.
@@ -104,9 +104,9 @@ public class SelectCarJob : MonoBehaviour {
 		}
 	}
 	public void car2buy() {
-		if ((int) valuta >= (int)cena2) {
+		if (valuta >= cena2) {
 			car2 = 1;
-			ObscuredPrefs.SetInt ("car2", (int)car2);
+			ObscuredPrefs.SetInt ("car2", car2);
 
 			valuta = valuta - cena2;
 			ObscuredPrefs.SetInt ("valuta", valuta);
@@ -119,9 +119,9 @@ public class SelectCarJob : MonoBehaviour {
 		}
 	}
 	public void car3buy() {
-		if ((int) valuta >= (int)cena3) {
+		if (valuta >= cena3) {
 			car3 = 1;
-			ObscuredPrefs.SetInt ("car3", (int)car3);
+			ObscuredPrefs.SetInt ("car3", car3);
 
 			valuta = valuta - cena3;
 			ObscuredPrefs.SetInt ("valuta", valuta);
@@ -134,9 +134,9 @@ public class SelectCarJob : MonoBehaviour {
 		}
 	}
 	public void car4buy() {
-		if ((int) valuta >= (int)cena4) {
+		if (valuta >= cena4) {
 			car4 = 1;
-			ObscuredPrefs.SetInt ("car4", (int)car4);
+			ObscuredPrefs.SetInt ("car4", car4);
 
 			valuta = valuta - cena4;
 			ObscuredPrefs.SetInt ("valuta", valuta);
@@ -149,9 +149,9 @@ public class SelectCarJob : MonoBehaviour {
 		}
 	}
 	public void car5buy() {
-		if ((int) valuta >= (int)cena5) {
+		if (valuta >= cena5) {
 			car5 = 1;
-			ObscuredPrefs.SetInt ("car5", (int)car5);
+			ObscuredPrefs.SetInt ("car5", car5);
 
 			valuta = valuta - cena5;
 			ObscuredPrefs.SetInt ("valuta", valuta);
@@ -164,9 +164,9 @@ public class SelectCarJob : MonoBehaviour {
 		}
 	}
 	public void car6buy() {
-		if ((int) valuta >= (int)cena6) {
+		if (valuta >= cena6) {
 			car6 = 1;
-			ObscuredPrefs.SetInt ("car6", (int)car6);
+			ObscuredPrefs.SetInt ("car6", car6);
 
 			valuta = valuta - cena6;
 			ObscuredPrefs.SetInt ("valuta", valuta);
@@ -179,9 +179,9 @@ public class SelectCarJob : MonoBehaviour {
 		}
 	}
 	public void car7buy() {
-		if ((int) valuta >= (int)cena7) {
+		if (valuta >= cena7) {
 			car7 = 1;
-			ObscuredPrefs.SetInt ("car7", (int)car7);
+			ObscuredPrefs.SetInt ("car7", car7);
 
 			valuta = valuta - cena7;
 			ObscuredPrefs.SetInt ("valuta", valuta);
@@ -194,9 +194,9 @@ public class SelectCarJob : MonoBehaviour {
 		}
 	}
 	public void car8buy() {
-		if ((int) valuta >= (int)cena8) {
+		if (valuta >= cena8) {
 			car8 = 1;
-			ObscuredPrefs.SetInt ("car8", (int)car8);
+			ObscuredPrefs.SetInt ("car8", car8);
 
 			valuta = valuta - cena8;
 			ObscuredPrefs.SetInt ("valuta", valuta);
@@ -209,9 +209,9 @@ public class SelectCarJob : MonoBehaviour {
 		}
 	}
 	public void car9buy() {
-		if ((int) valuta >= (int)cena9) {
+		if (valuta >= cena9) {
 			car9 = 1;
-			ObscuredPrefs.SetInt ("car9", (int)car9);
+			ObscuredPrefs.SetInt ("car9", car9);
 
 			valuta = valuta - cena9;
 			ObscuredPrefs.SetInt ("valuta", valuta);
@@ -224,9 +224,9 @@ public class SelectCarJob : MonoBehaviour {
 		}
 	}
 	public void car10buy() {
-		if ((int) valuta >= (int)cena10) {
+		if (valuta >= cena10) {
 			car10 = 1;
-			ObscuredPrefs.SetInt ("car10", (int)car10);
+			ObscuredPrefs.SetInt ("car10", car10);
 
 			valuta = valuta - cena10;
 			ObscuredPrefs.SetInt ("valuta", valuta);
@@ -239,9 +239,9 @@ public class SelectCarJob : MonoBehaviour {
 		}
 	}
 	public void car11buy() {
-		if ((int) valuta >= (int)cena11) {
+		if (valuta >= cena11) {
 			car11 = 1;
-			ObscuredPrefs.SetInt ("car11", (int)car11);
+			ObscuredPrefs.SetInt ("car11", car11);
 
 			valuta = valuta - cena11;
 			ObscuredPrefs.SetInt ("valuta", valuta);
@@ -254,9 +254,9 @@ public class SelectCarJob : MonoBehaviour {
 		}
 	}
 	public void car12buy() {
-		if ((int) valuta >= (int)cena12) {
+		if (valuta >= cena12) {
 			car12 = 1;
-			ObscuredPrefs.SetInt ("car12", (int)car12);
+			ObscuredPrefs.SetInt ("car12", car12);
 
 			valuta = valuta - cena12;
 			ObscuredPrefs.SetInt ("valuta", valuta);
@@ -274,9 +274,9 @@ public class SelectCarJob : MonoBehaviour {
 	/// </summary>
 	public void car13buy(){
 
-		if ((int) valuta >= (int)cena13) {
+		if (valuta >= cena13) {
 			car13 = 1;
-			ObscuredPrefs.SetInt ("car13", (int)car13);
+			ObscuredPrefs.SetInt ("car13", car13);
 
 			valuta = valuta - cena13;
 			ObscuredPrefs.SetInt ("valuta", valuta);

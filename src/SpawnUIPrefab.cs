@@ -11,7 +11,7 @@ public class SpawnUIPrefab : MonoBehaviour {
 
 	public void SpanwUI() {
 
-		GameObject go = Instantiate(UI.gameObject) as GameObject;
+		GameObject go = Instantiate(UI.gameObject);
 		
 		// Passing false keeps the prefab's own local layout instead of its world position.
 		go.transform.SetParent(pivotUI, false);
