@@ -1028,7 +1028,7 @@ public class JobGlobal : MonoBehaviour {
 		    ObscuredPrefs.SetInt ("valuta", valuta); 
 		    panelFinsih.gameObject.active = true; 
 		    cel6[0].gameObject.active = false; 
-		    spawnUIprefab.SpanwUI (); 
+		    spawnUIprefab.SpawnUI (); 
 	    } 
 
 	    if (spawn == 6 && celcar6 == 1) { 
@@ -1037,7 +1037,7 @@ public class JobGlobal : MonoBehaviour {
 		    ObscuredPrefs.SetInt ("valuta", valuta); 
 		    panelFinsih.gameObject.active = true; 
 		    cel6[1].gameObject.active = false; 
-		    spawnUIprefab.SpanwUI (); 
+		    spawnUIprefab.SpawnUI (); 
 	    } 
 
 	    if (spawn == 6 && celcar6 == 2) { 
@@ -1046,7 +1046,7 @@ public class JobGlobal : MonoBehaviour {
 		    ObscuredPrefs.SetInt ("valuta", valuta); 
 		    panelFinsih.gameObject.active = true; 
 		    cel6[2].gameObject.active = false; 
-		    spawnUIprefab.SpanwUI (); 
+		    spawnUIprefab.SpawnUI (); 
 	    } 
 
 	    if (spawn == 6 && celcar6 == 3) { 
@@ -1055,7 +1055,7 @@ public class JobGlobal : MonoBehaviour {
 		    ObscuredPrefs.SetInt ("valuta", valuta); 
 		    panelFinsih.gameObject.active = true; 
 		    cel6[3].gameObject.active = false; 
-		    spawnUIprefab.SpanwUI (); 
+		    spawnUIprefab.SpawnUI (); 
 	    } 
 
 	    //Курьер 1
@@ -1065,7 +1065,7 @@ public class JobGlobal : MonoBehaviour {
 		    ObscuredPrefs.SetInt ("valuta", valuta); 
 		    panelFinsih.gameObject.active = true; 
 		    cel7[0].gameObject.active = false; 
-		    spawnUIprefab.SpanwUI (); 
+		    spawnUIprefab.SpawnUI (); 
 	    } 
 
 	    if (spawn == 7 && celcar7 == 1) { 
@@ -1074,7 +1074,7 @@ public class JobGlobal : MonoBehaviour {
 		    ObscuredPrefs.SetInt ("valuta", valuta); 
 		    panelFinsih.gameObject.active = true; 
 		    cel7[1].gameObject.active = false; 
-		    spawnUIprefab.SpanwUI (); 
+		    spawnUIprefab.SpawnUI (); 
 	    } 
 
 	    if (spawn == 7 && celcar7 == 2) { 
@@ -1083,7 +1083,7 @@ public class JobGlobal : MonoBehaviour {
 		    ObscuredPrefs.SetInt ("valuta", valuta); 
 		    panelFinsih.gameObject.active = true; 
 		    cel7[2].gameObject.active = false; 
-		    spawnUIprefab.SpanwUI (); 
+		    spawnUIprefab.SpawnUI (); 
 	    } 
 
 	    if (spawn == 7 && celcar7 == 3) { 
@@ -1092,7 +1092,7 @@ public class JobGlobal : MonoBehaviour {
 		    ObscuredPrefs.SetInt ("valuta", valuta); 
 		    panelFinsih.gameObject.active = true; 
 		    cel7[3].gameObject.active = false; 
-		    spawnUIprefab.SpanwUI (); 
+		    spawnUIprefab.SpawnUI (); 
 	    } 
 
 	    if (spawn == 7 && celcar7 == 4) { 
@@ -1101,7 +1101,7 @@ public class JobGlobal : MonoBehaviour {
 		    ObscuredPrefs.SetInt ("valuta", valuta); 
 		    panelFinsih.gameObject.active = true; 
 		    cel7[4].gameObject.active = false; 
-		    spawnUIprefab.SpanwUI (); 
+		    spawnUIprefab.SpawnUI (); 
 	    } 
 
 	    //Курьер 2
@@ -1111,7 +1111,7 @@ public class JobGlobal : MonoBehaviour {
 		    ObscuredPrefs.SetInt ("valuta", valuta); 
 		    panelFinsih.gameObject.active = true; 
 		    cel7[0].gameObject.active = false; 
-		    spawnUIprefab.SpanwUI (); 
+		    spawnUIprefab.SpawnUI (); 
 	    } 
 
 	    if (spawn == 8 && celcar7 == 1) {
@@ -1120,7 +1120,7 @@ public class JobGlobal : MonoBehaviour {
 		    ObscuredPrefs.SetInt ("valuta", valuta); 
 		    panelFinsih.gameObject.active = true; 
 		    cel7[1].gameObject.active = false; 
-		    spawnUIprefab.SpanwUI (); 
+		    spawnUIprefab.SpawnUI (); 
 	    } 
 
 	    if (spawn == 8 && celcar7 == 2) { 
@@ -1129,7 +1129,7 @@ public class JobGlobal : MonoBehaviour {
 		    ObscuredPrefs.SetInt ("valuta", valuta); 
 		    panelFinsih.gameObject.active = true; 
 		    cel7[2].gameObject.active = false; 
-		    spawnUIprefab.SpanwUI (); 
+		    spawnUIprefab.SpawnUI (); 
 	    } 
 
 	    if (spawn == 8 && celcar7 == 3) { 
@@ -1138,7 +1138,7 @@ public class JobGlobal : MonoBehaviour {
 		    ObscuredPrefs.SetInt ("valuta", valuta); 
 		    panelFinsih.gameObject.active = true; 
 		    cel7[3].gameObject.active = false; 
-		    spawnUIprefab.SpanwUI (); 
+		    spawnUIprefab.SpawnUI (); 
 	    } 
 
 	    if (spawn == 8 && celcar7 == 4) { 
@@ -1147,7 +1147,7 @@ public class JobGlobal : MonoBehaviour {
 		    ObscuredPrefs.SetInt ("valuta", valuta); 
 		    panelFinsih.gameObject.active = true; 
 		    cel7[4].gameObject.active = false; 
-		    spawnUIprefab.SpanwUI (); 
+		    spawnUIprefab.SpawnUI (); 
 	    } 
 
 	    //Работа водителем автобуса

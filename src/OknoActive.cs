@@ -13,7 +13,7 @@ public class OknoActive: MonoBehaviour {
     void OnEnable () {
     // When tonirovka is set, the UI prefab is spawned each time this component is re-enabled.
     if (tonirovka==true) {
-    spawnUIprefab.SpanwUI();
+    spawnUIprefab.SpawnUI();
     }
         timer = timernas;
 	}

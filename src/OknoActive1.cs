@@ -16,7 +16,7 @@ public class OknoActive1: MonoBehaviour {
     // Use this for initialization
     void OnEnable () {
     if (tonirovka==true) {
-    spawnUIprefab.SpanwUI();
+    spawnUIprefab.SpawnUI();
     }
         timer = timernas;
 	}

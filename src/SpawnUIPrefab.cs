@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Spawns one copy of UI under pivotUI each time SpanwUI is called.
+/// Spawns one copy of UI under pivotUI each time SpawnUI is called.
 /// </summary>
 public class SpawnUIPrefab : MonoBehaviour {
 
@@ -9,7 +9,7 @@ public class SpawnUIPrefab : MonoBehaviour {
 	public RectTransform pivotUI;
 	
 
-	public void SpanwUI() {
+	public void SpawnUI() {
 
 		GameObject go = Instantiate(UI.gameObject);
 		

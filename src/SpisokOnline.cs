@@ -55,8 +55,8 @@ public class SpisokOnline : MonoBehaviour {
 		
 		StringBuilder _str = new StringBuilder ();
 		
-		foreach (var plz in PhotonNetwork.playerList) {
-			_str.Append (plz.name + "\n");
+		foreach (var player in PhotonNetwork.playerList) {
+			_str.Append (player.name + "\n");
 		}
 		
 		m_Text.text = _str.ToString ();

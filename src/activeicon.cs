@@ -11,10 +11,10 @@ public class activeicon : MonoBehaviour {
 	/// Runs once: it takes 500 from the saved currency and sets status so later calls do nothing.
 	/// </summary>
 	public void gogo(){if(status==0){
-			ObscuredInt ss = ObscuredPrefs.GetInt("valuta");
+			ObscuredInt valuta = ObscuredPrefs.GetInt("valuta");
 				go.gameObject.active=true;
-			ss = ss-500;
-			ObscuredPrefs.SetInt("valuta",ss);
+			valuta = valuta-500;
+			ObscuredPrefs.SetInt("valuta",valuta);
 		conn.damagecar();
 		status = 1;
 		}

@@ -40,7 +40,7 @@ public class animdver : MonoBehaviour {
         // Runs once, in the frame that passes 1.25 seconds, however long that frame is.
         if (time >= 1.25f && time - Time.deltaTime < 1.25f)
         {
-            GameObject.Find("panelzagruz").GetComponent<SpawnUIPrefab>().SpanwUI();
+            GameObject.Find("panelzagruz").GetComponent<SpawnUIPrefab>().SpawnUI();
             if ((rabota == 1))
             {
                 ludi.gameObject.active = true;

@@ -9,7 +9,7 @@ public class animtaxi : MonoBehaviour {
     public Rigidbody carRigidbody;
     void OnEnable() {
         carRigidbody.isKinematic = true;
-        GameObject.Find("panelzagruz").GetComponent<SpawnUIPrefab>().SpanwUI();
+        GameObject.Find("panelzagruz").GetComponent<SpawnUIPrefab>().SpawnUI();
         
     }
 

@@ -26,7 +26,7 @@ public class sozdanie_comnati : MonoBehaviour {
 		if (roomC.text.IndexOf("2/2")!=-1)
 			Destroy (gameObject);
 		if (klik != null)
-			klik.onClick.AddListener(SomethingToDo);
+			klik.onClick.AddListener(JoinRoom);
 		// regimString must parse as an integer, or this throws. Only 0, 1 and 2 show an icon.
 		if ((int.Parse (regimString)) == 0)
 			v1.gameObject.active = true;
@@ -35,7 +35,7 @@ public class sozdanie_comnati : MonoBehaviour {
 					if ((int.Parse (regimString)) == 2)
 						v3.gameObject.active = true;
 				}
-	public void SomethingToDo ()
+	public void JoinRoom ()
 	{
 		// The mode is set on the object named "MAIN" before the join, so it is in place when the
 		// room loads.

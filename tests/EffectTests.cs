@@ -36,7 +36,7 @@ public class EffectTests
 	{
 		Play.Fresh();
 		SpawnUIPrefab spawner = Play.Get<SpawnUIPrefab>();
-		spawner.SpanwUI();
+		spawner.SpawnUI();
 		Engine.Frame(Play.Step);
 		Transform panel = spawner.pivotUI.GetChild(0);
 		zagruzphon background = panel.GetComponent<zagruzphon>();
