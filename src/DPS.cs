@@ -21,7 +21,7 @@ public class DPS : MonoBehaviour {
 						dpsO.gameObject.active = true;
 			// Only direct children are retagged. The "ismine" tag is what EnterGarage checks for.
 			for (int i = 0; i < transform.childCount; i++) {
-					gameObject.transform.GetChild (i).gameObject.layer = 9;
+					gameObject.transform.GetChild (i).gameObject.layer = LayerMask.NameToLayer("Carismine");
 					gameObject.transform.GetChild (i).gameObject.tag = "ismine";
 			}
 				} else {
