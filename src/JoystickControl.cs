@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.EventSystems; 
 
 /// <summary>
-/// Turns the first touch's direction from this object into a unit vector for the orbit camera.
+/// Turns the pointer's direction from this object into a unit vector for the orbit camera.
 /// </summary>
 public class JoystickControl : MonoBehaviour, IDragHandler, IEndDragHandler, IPointerDownHandler, IPointerUpHandler {
 
